@@ -239,7 +239,7 @@ namespace WindowsFormsApp2
 					iniFile.Write("FirmwareVersion", version.ToString());
 					iniFile.Write("DateCompiled", date_compiled);
 					iniFile.Write("TimeCompiled", time_compiled.ToString());
-					iniFile.Write("BaudRate", comboBaudRate.Text);
+					iniFile.Write("BaudRate", comboBoxBaudrate.Text);
 					iniFile.Write("ModBus Address", numericMBAddress.Value.ToString());
 					iniFile.Write("ScanDirection", comboBoxDirection.SelectedIndex.ToString());
 					iniFile.Write("MasterSlave", comboMasterSlave.SelectedIndex.ToString());

@@ -161,7 +161,7 @@ namespace WindowsFormsApp2
                                 }
                             }
                             ushort LastBeam = 0;
-                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                             if (Num >= 4)
                             {
                                 LastBeam = (ushort)(arr[5] * 256);
@@ -342,7 +342,7 @@ namespace WindowsFormsApp2
                                 }
                             }
                             float Length = (float)0.0;
-                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                             if ((FirstBeam != 0) && (LastBeam != 0))
                             {
                                 groupBoxprimo.Visible = true;
@@ -666,7 +666,7 @@ namespace WindowsFormsApp2
                                 }
                             }
                             float Length = (float)0.0;
-                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                            float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                             if ((FirstBeam != 0) && (LastBeam != 0))
                             {
                                 groupBoxprimo.Visible = true;
@@ -948,7 +948,7 @@ namespace WindowsFormsApp2
                         ushort Ultimo = (ushort)(arr[9] * 256);
                         Ultimo += arr[10];
                         float Lunghezza = 0.0f;
-                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                         if ((Primo != 0) && (Ultimo != 0))
                         {
                             groupBoxtotale.Visible = true;
@@ -1027,7 +1027,7 @@ namespace WindowsFormsApp2
                         ushort LastBeamTotal = (ushort)(arr[25] * 256);
                         LastBeamTotal += arr[26];
                         float Lunghezza = 0.0f;
-                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                         if ((FirstBeam != 0) && (LastBeam != 0))
                         {
                             groupBoxprimo.Visible = true;
@@ -1186,7 +1186,7 @@ namespace WindowsFormsApp2
                         ushort LastBeamTotal = (ushort)(arr[49] * 256);
                         LastBeamTotal += arr[50];
                         float Lunghezza = 0.0f;
-                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("us-US"));
+                        float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                         if ((FirstBeam != 0) && (LastBeam != 0))
                         {
                             groupBoxprimo.Visible = true;

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds what the tests need (the pty ioctl library, the WMI stand-in) and runs the tests under Xvfb.
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+out="$root/tests/bin/stubs"
+mkdir -p "$out"
+gcc -shared -fPIC -O2 -o "$out/libptyioctl.so" "$root/stubs/ptyioctl.c" -ldl
+dotnet build -nologo -v q "$root/stubs/System.Management" -o "$out/wmi" >/dev/null
+MONO_PATH="$out/wmi" LD_PRELOAD="$out/libptyioctl.so" xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test "$root/tests" "$@"
