@@ -9,6 +9,9 @@ namespace WindowsFormsApp2
     {
         private GroupBox[] gruppiRaggi;
 
+        // Control.CompanyName di Mono dà sempre il nome di Mono: l'About mostra quello dell'assembly
+        public new string CompanyName => Application.CompanyName;
+
         // CRC-16 Modbus dei primi n byte; sulla linea prima il byte basso
         private ushort CalculateCRC(byte[] b, int n)
         {
@@ -84,7 +87,7 @@ namespace WindowsFormsApp2
                 // un lettore alla volta: la trama precedente deve essere già consegnata
                 if (!serialPort1.IsOpen || (rst1 != null && !rst1.IsCompleted))
                     return;
-                int daLeggere = Math.Min(serialPort1.BytesToRead, ReceivedBytesThreshold - lenRx);
+                int daLeggere = Math.Min(serialPort1.BytesToRead, array.Length - lenRx);
                 if (daLeggere > 0)
                     lenRx += serialPort1.Read(array, lenRx, daLeggere);
                 if (lenRx == 0 || lenRx < ReceivedBytesThreshold)

@@ -1,0 +1,88 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApp2.Tests
+{
+    public class VisualizzazioneTest
+    {
+        private static Banco Collegato(string barriera)
+        {
+            Banco banco = new Banco();
+            banco.AvviaBarriera(barriera);
+            banco.Campo<Button>("btnOpen").PerformClick();
+            Assert.True(Banco.Attendi(() => banco.Campo<bool>("ConfigurationIsLoaded")));
+            return banco;
+        }
+
+        private static Color Raggio(Banco banco, int x)
+        {
+            return banco.Form.Controls.Find("lblRaggio" + x, true).Single().BackColor;
+        }
+
+        [Fact]
+        public void FL1DaSlaveMostraLOggettoELaSuaLunghezza()
+        {
+            using (Banco banco = Collegato("--master --mode FL1 5-9"))
+            {
+                banco.Campo<ComboBox>("cmbRisoluzione").SelectedIndex = 1;  // 5 mm
+                Assert.True(Banco.Attendi(() => banco.Testo("lblTotalLength") == "25"));
+                Assert.Equal(modalita.SLAVE, banco.Form.usrMod);
+                Assert.Equal("5", banco.Testo("lblFirstObjects"));
+                Assert.Equal("9", banco.Testo("lblLastObjects"));
+            }
+        }
+
+        [Fact]
+        public void FL4DaMasterMostraGliOggettiEIlTotaleESegueIRaggi()
+        {
+            using (Banco banco = Collegato("--mode FL4 3-5,10-12,20"))
+            {
+                Assert.True(Banco.Attendi(() => banco.Testo("lblFirstThird") == "20"));
+                Assert.Equal(new[] { "3", "5", "10", "12", "20", "3", "20", "45" },
+                    new[] { "lblFirst", "lblLast", "lblFirstSecond", "lblLastSecond", "lblLastThird", "lblFirstObjects", "lblLastObjects", "lblTotalLength" }.Select(banco.Testo));
+                banco.RaggiInterrotti("7-8");
+                Assert.True(Banco.Attendi(() => banco.Testo("lblFirst") == "7" && banco.Testo("lblFirstSecond") == ""));
+                Assert.Equal("5", banco.Testo("lblFirstLength"));
+            }
+        }
+
+        [Fact]
+        public void FL10DaSlaveMostraDieciOggetti()
+        {
+            using (Banco banco = Collegato("--master --mode FL10 1,3,5,7,9,11,13-14"))
+            {
+                Assert.True(Banco.Attendi(() => banco.Testo("lblSettimoInizio") == "13"));
+                Assert.Equal("14", banco.Testo("lblSettimoFine"));
+                Assert.Equal("5", banco.Testo("lblSettimoLunghezza"));
+                Assert.Equal("11", banco.Testo("lblSestoFine"));
+                Assert.Equal("14", banco.Testo("lblLastObjects"));
+            }
+        }
+
+        [Fact]
+        public void MappaDiBitDaMasterColoraIPunti()
+        {
+            using (Banco banco = Collegato("--mode 485MB 5-9"))
+            {
+                Assert.True(Banco.Attendi(() => Raggio(banco, 4) == Color.Red));
+                Assert.Equal(new[] { Color.Green, Color.Red, Color.Red, Color.Green }, new[] { 3, 5, 8, 9 }.Select(x => Raggio(banco, x)));
+                Assert.True(banco.Form.Controls.Find("lblRaggio31", true).Single().Visible);
+                Assert.False(banco.Form.Controls.Find("lblRaggio32", true).Single().Visible);
+            }
+        }
+
+        [Fact]
+        public void MappaDiBitDaSlaveTrovaLaLunghezzaDellaTrama()
+        {
+            using (Banco banco = Collegato("--master --mode 485MB --beams 40 2,33"))
+            {
+                Assert.True(Banco.Attendi(() => Raggio(banco, 32) == Color.Red));
+                Assert.Equal(Color.Red, Raggio(banco, 1));
+                Assert.Equal(Color.Green, Raggio(banco, 2));
+                Assert.Equal(3m, banco.Campo<NumericUpDown>("numericWordsNumber").Value);
+            }
+        }
+    }
+}
