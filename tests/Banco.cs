@@ -34,6 +34,16 @@ namespace WindowsFormsApp2.Tests
             Pompa(100);
         }
 
+        // collegato alla barriera sostitutiva, configurazione letta
+        public static Banco Collegato(string barriera)
+        {
+            Banco banco = new Banco();
+            banco.AvviaBarriera(barriera);
+            banco.Campo<Button>("btnOpen").PerformClick();
+            Assert.True(Attendi(() => banco.Campo<bool>("ConfigurationIsLoaded")));
+            return banco;
+        }
+
         // l'altro capo della linea fatto dal test
         public void ApriAltro(int baud)
         {

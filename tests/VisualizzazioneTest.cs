@@ -7,13 +7,53 @@ namespace WindowsFormsApp2.Tests
 {
     public class VisualizzazioneTest
     {
-        private static Banco Collegato(string barriera)
+        // connessione manuale; il test fa la barriera: risponde alla richiesta di configurazione
+        private static Banco ConfigurazioneManuale(byte modo)
         {
             Banco banco = new Banco();
-            banco.AvviaBarriera(barriera);
+            banco.ApriAltro(115200);
+            banco.Campo<CheckBox>("checkBoxManualConnection").Checked = true;
             banco.Campo<Button>("btnOpen").PerformClick();
+            Assert.Equal(Banco.ConCrc(1, 3, 0, 0, 0, 30), banco.Ricevi(8));
+            byte[] configurazione = new byte[60];
+            configurazione[0] = 3;
+            configurazione[1] = 1;
+            configurazione[4] = modo;
+            configurazione[8] = 2;     // indirizzo di partenza 600
+            configurazione[9] = 0x58;
+            configurazione[11] = 24;
+            banco.Invia(Banco.ConCrc(new byte[] { 1, 3, 60 }.Concat(configurazione).ToArray()));
             Assert.True(Banco.Attendi(() => banco.Campo<bool>("ConfigurationIsLoaded")));
             return banco;
+        }
+
+        [Fact]
+        public void Timer1ChiedeIDatiConFunzioneIndirizzoEParoleScelti()
+        {
+            using (Banco banco = ConfigurazioneManuale(2))
+            {
+                banco.Campo<ComboBox>("cmbFunction").SelectedIndex = 1;
+                banco.Altro.DiscardInBuffer();
+                Assert.Equal(Banco.ConCrc(1, 4, 2, 0x58, 0, 10), banco.Ricevi(8));
+                Assert.Equal(5 + 2 * 10, banco.Campo<int>("ReceivedBytesThreshold"));  // la risposta attesa
+            }
+        }
+
+        [Fact]
+        public void UnaTramaConCrcErratoVieneScartataELaSeguenteMostrata()
+        {
+            using (Banco banco = ConfigurazioneManuale(1))
+            {
+                banco.Campo<NumericUpDown>("numericTimePolling").Value = 5000;
+                byte[] errata = Banco.ConCrc(1, 3, 4, 0, 7, 0, 12);
+                errata[8] ^= 0x55;
+                banco.Invia(errata);
+                Banco.Pompa(300);
+                Assert.NotEqual("7", banco.Testo("lblFirstObjects"));
+                banco.Invia(Banco.ConCrc(1, 3, 4, 0, 5, 0, 9));
+                Assert.True(Banco.Attendi(() => banco.Testo("lblFirstObjects") == "5"));
+                Assert.Equal("01 03 04 00 05 00 09", banco.Testo("lblHEX"));
+            }
         }
 
         private static Color Raggio(Banco banco, int x)
@@ -24,7 +64,7 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void FL1DaSlaveMostraLOggettoELaSuaLunghezza()
         {
-            using (Banco banco = Collegato("--master --mode FL1 5-9"))
+            using (Banco banco = Banco.Collegato("--master --mode FL1 5-9"))
             {
                 banco.Campo<ComboBox>("cmbRisoluzione").SelectedIndex = 1;  // 5 mm
                 Assert.True(Banco.Attendi(() => banco.Testo("lblTotalLength") == "25"));
@@ -37,7 +77,7 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void FL4DaMasterMostraGliOggettiEIlTotaleESegueIRaggi()
         {
-            using (Banco banco = Collegato("--mode FL4 3-5,10-12,20"))
+            using (Banco banco = Banco.Collegato("--mode FL4 3-5,10-12,20"))
             {
                 Assert.True(Banco.Attendi(() => banco.Testo("lblFirstThird") == "20"));
                 Assert.Equal(new[] { "3", "5", "10", "12", "20", "3", "20", "45" },
@@ -51,7 +91,7 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void FL10DaSlaveMostraDieciOggetti()
         {
-            using (Banco banco = Collegato("--master --mode FL10 1,3,5,7,9,11,13-14"))
+            using (Banco banco = Banco.Collegato("--master --mode FL10 1,3,5,7,9,11,13-14"))
             {
                 Assert.True(Banco.Attendi(() => banco.Testo("lblSettimoInizio") == "13"));
                 Assert.Equal("14", banco.Testo("lblSettimoFine"));
@@ -64,7 +104,7 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void MappaDiBitDaMasterColoraIPunti()
         {
-            using (Banco banco = Collegato("--mode 485MB 5-9"))
+            using (Banco banco = Banco.Collegato("--mode 485MB 5-9"))
             {
                 Assert.True(Banco.Attendi(() => Raggio(banco, 4) == Color.Red));
                 Assert.Equal(new[] { Color.Green, Color.Red, Color.Red, Color.Green }, new[] { 3, 5, 8, 9 }.Select(x => Raggio(banco, x)));
@@ -76,7 +116,7 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void MappaDiBitDaSlaveTrovaLaLunghezzaDellaTrama()
         {
-            using (Banco banco = Collegato("--master --mode 485MB --beams 40 2,33"))
+            using (Banco banco = Banco.Collegato("--master --mode 485MB --beams 40 2,33"))
             {
                 Assert.True(Banco.Attendi(() => Raggio(banco, 32) == Color.Red));
                 Assert.Equal(Color.Red, Raggio(banco, 1));
