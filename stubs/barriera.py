@@ -5,7 +5,8 @@ It speaks the barrier's side of the protocol as the program's code reads and wri
 (shared/gaps.md); it is not the device's firmware. Its configuration comes from the command
 line; the interrupted beams come as ranges (5-9,20-31) on the command line and again from each
 line of standard input. It answers only while the line speed that the program set on its end of
-the pty pair (--peer) equals the configured baud rate.
+the pty pair (--peer) equals the configured baud rate, and as master it sends only then too
+(on a real line the bytes at another speed would be garbage).
 
 As slave (the program is Modbus master): function 3 from register 0 (configuration, 30 registers),
 function 3 or 4 from the scan start address (scan data), function 16 to register 0 (new settings,
