@@ -69,6 +69,12 @@ namespace WindowsFormsApp2
             inviaTrama(new byte[] { MBaddress, funzione, (byte)(registro >> 8), (byte)registro, (byte)(valore >> 8), (byte)valore, 0, 0 }, lunghezzaRisposta);
         }
 
+        // funzione 3: i 30 registri di configurazione dal registro 0, risposta di 65 byte
+        private void richiediConfigurazione()
+        {
+            inviaRichiesta(FC_ReadHoldingRegisters, 0, 30, 65);
+        }
+
         // funzione 16: le impostazioni del form nei registri di configurazione della barriera
         private void WriteMultipleRegister(ushort indirizzo)
         {
@@ -145,7 +151,7 @@ namespace WindowsFormsApp2
             req_master_config = !AutoBaudRate && usrMod == modalita.SLAVE;
             clearComPortBuffer();
             if (AutoBaudRate && usrMod == modalita.MASTER)
-                inviaRichiesta(FC_ReadHoldingRegisters, 0, 30, 65);
+                richiediConfigurazione();
             timer3.Enabled = AutoBaudRate;
         }
 
@@ -157,7 +163,7 @@ namespace WindowsFormsApp2
             comboBaudRate.SelectedIndex = (comboBaudRate.SelectedIndex + 1) % comboBaudRate.Items.Count;
             clearComPortBuffer();
             if (usrMod == modalita.MASTER)
-                inviaRichiesta(FC_ReadHoldingRegisters, 0, 30, 65);
+                richiediConfigurazione();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -174,7 +180,7 @@ namespace WindowsFormsApp2
             }
             clearComPortBuffer();
             if (req_conf)
-                inviaRichiesta(FC_ReadHoldingRegisters, 0, 30, 65);
+                richiediConfigurazione();
             else if (req_save_config)
                 WriteMultipleRegister(0);
             else if (cmd_autoreg)
