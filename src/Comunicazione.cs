@@ -116,6 +116,9 @@ namespace WindowsFormsApp2
             if (serialPort1.IsOpen || comboBoxComPort.Text == "")
                 return;
             serialPort1.PortName = comboBoxComPort.Text.Split(' ')[0];
+            // connessione manuale: velocità, modalità e versione come le mostra il form
+            if (!AutoBaudRate)
+                refreshValoriImpostazione();
             serialPort1.BaudRate = int.Parse(comboBaudRate.Text);
             try
             {

@@ -34,8 +34,8 @@ namespace WindowsFormsApp2.Tests
             using (Banco banco = new Banco())
             {
                 banco.AvviaBarriera("--baud 57600 --mode FL1");
+                banco.Campo<ComboBox>("comboBoxBaudrate").SelectedIndex = 2;  // scelta prima della spunta
                 banco.Campo<CheckBox>("checkBoxManualConnection").Checked = true;
-                banco.Campo<ComboBox>("comboBoxBaudrate").SelectedIndex = 2;
                 banco.Campo<Button>("btnOpen").PerformClick();
                 Assert.False(banco.Campo<Timer>("timer3").Enabled);
                 Assert.True(Banco.Attendi(() => banco.Testo("comboBoxMode") == "FL1", 3000));
