@@ -2,7 +2,8 @@
 """Stand-in for a Polaris safety light curtain (barriera) on an RS-485 line, Modbus RTU.
 
 It speaks the barrier's side of the protocol as the program's code reads and writes it
-(shared/gaps.md); it is not the device's firmware. Its configuration comes from the command
+(src/: AddDataMethod, RefreshConfigurationInterface, WriteMultipleRegister, timer1_Tick);
+it is not the device's firmware. Its configuration comes from the command
 line; the interrupted beams come as ranges (5-9,20-31) on the command line and again from each
 line of standard input. It answers only while the line speed that the program set on its end of
 the pty pair (--peer) equals the configured baud rate, and as master it sends only then too

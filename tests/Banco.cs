@@ -76,11 +76,6 @@ namespace WindowsFormsApp2.Tests
             return (T)typeof(Barriera).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
         }
 
-        public void Imposta(string nome, object valore)
-        {
-            typeof(Barriera).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Form, valore);
-        }
-
         public string Testo(string controllo)
         {
             return Campo<Control>(controllo).Text;

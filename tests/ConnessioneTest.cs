@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,11 +21,12 @@ namespace WindowsFormsApp2.Tests
                 Assert.Equal("40", banco.Testo("txtnRaggi"));
                 Assert.Equal(4m, banco.Campo<NumericUpDown>("numericUpDownDebBuco").Value);
 
+                int configurazioni = Regex.Matches(banco.Uscita, "TX configuration").Count;
                 banco.Campo<Button>("btnClose").PerformClick();
                 Assert.False(banco.Campo<SerialPort>("serialPort1").IsOpen);
-                banco.Imposta("ConfigurationIsLoaded", false);
                 banco.Campo<Button>("btnOpen").PerformClick();
-                Assert.True(Banco.Attendi(() => banco.Campo<bool>("ConfigurationIsLoaded")));
+                Assert.True(banco.Campo<SerialPort>("serialPort1").IsOpen);
+                Assert.True(Banco.Attendi(() => Regex.Matches(banco.Uscita, "TX configuration").Count > configurazioni));
             }
         }
 

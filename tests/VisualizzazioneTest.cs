@@ -44,6 +44,9 @@ namespace WindowsFormsApp2.Tests
         {
             using (Banco banco = ConfigurazioneManuale(1))
             {
+                // il programma ha chiesto i dati e aspetta 9 byte; la prossima richiesta tra 5 s
+                banco.Altro.DiscardInBuffer();
+                Assert.Equal(Banco.ConCrc(1, 3, 2, 0x58, 0, 2), banco.Ricevi(8));
                 banco.Campo<NumericUpDown>("numericTimePolling").Value = 5000;
                 byte[] errata = Banco.ConCrc(1, 3, 4, 0, 7, 0, 12);
                 errata[8] ^= 0x55;
@@ -121,7 +124,8 @@ namespace WindowsFormsApp2.Tests
                 Assert.True(Banco.Attendi(() => Raggio(banco, 32) == Color.Red));
                 Assert.Equal(Color.Red, Raggio(banco, 1));
                 Assert.Equal(Color.Green, Raggio(banco, 2));
-                Assert.Equal(3m, banco.Campo<NumericUpDown>("numericWordsNumber").Value);
+                // dopo la configurazione arrivano più trame insieme; trovata la lunghezza, una trama alla volta
+                Assert.True(Banco.Attendi(() => banco.Testo("lblHEX") == "01 10 01 F4 00 03 06 FD FF FF FF FE FF"));
             }
         }
     }

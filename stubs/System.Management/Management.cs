@@ -4,7 +4,6 @@
 // SerialPort.GetPortNames() finds, after the ports named in the environment variable BARRIERA_PORTS
 // (separated by ':', the stand-in barrier's port among them), and records each PortName in the registry
 // under HKLM\System\CurrentControlSet\Enum\<PnpDeviceID>\Device Parameters, as Windows does.
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO.Ports;
@@ -61,7 +60,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : ICollection, IDisposable
+    public class ManagementObjectCollection
     {
         private readonly List<ManagementBaseObject> items;
 
@@ -70,30 +69,13 @@ namespace System.Management
             this.items = items;
         }
 
-        public int Count => items.Count;
-        public bool IsSynchronized => false;
-        public object SyncRoot => this;
-
-        public void CopyTo(Array array, int index)
-        {
-            ((ICollection)items).CopyTo(array, index);
-        }
-
         public ManagementObjectEnumerator GetEnumerator()
         {
             return new ManagementObjectEnumerator(items);
         }
 
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
-
-        public void Dispose()
-        {
-        }
-
-        public class ManagementObjectEnumerator : IEnumerator, IDisposable
+        // foreach disposes of the enumerator through IDisposable
+        public class ManagementObjectEnumerator : IDisposable
         {
             private readonly List<ManagementBaseObject> items;
             private int index = -1;
@@ -104,16 +86,10 @@ namespace System.Management
             }
 
             public ManagementBaseObject Current => items[index];
-            object IEnumerator.Current => Current;
 
             public bool MoveNext()
             {
                 return ++index < items.Count;
-            }
-
-            public void Reset()
-            {
-                index = -1;
             }
 
             public void Dispose()
