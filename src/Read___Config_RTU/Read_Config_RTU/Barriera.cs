@@ -167,9 +167,7 @@ namespace WindowsFormsApp2
 
             if (versione == versioni.SL)
             {
-                numericWordsNumber.Value = (NumRaggi / 16);
-                if (NumRaggi % 16 > 0)
-                    numericWordsNumber.Value++;
+                numericWordsNumber.Value = (NumRaggi + 15) / 16;
             }
             else if (versione == versioni.FL1)
             {
