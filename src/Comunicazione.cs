@@ -312,7 +312,8 @@ namespace WindowsFormsApp2
 
         private void comboBoxMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cmbVersion.SelectedIndex = comboBoxMode.SelectedIndex;
+            if (!AutoBaudRate)
+                cmbVersion.SelectedIndex = comboBoxMode.SelectedIndex;
             ConfigurationIsChanged = true;
             delaySave();
         }

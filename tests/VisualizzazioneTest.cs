@@ -74,6 +74,10 @@ namespace WindowsFormsApp2.Tests
                 Assert.Equal(modalita.SLAVE, banco.Form.usrMod);
                 Assert.Equal("5", banco.Testo("lblFirstObjects"));
                 Assert.Equal("9", banco.Testo("lblLastObjects"));
+                // un modo scelto ma non ancora salvato non cambia la lettura delle trame
+                banco.Campo<ComboBox>("comboBoxMode").SelectedIndex = 2;
+                Banco.Pompa(1000);
+                Assert.Equal(new[] { "5", "9", "25" }, new[] { "lblFirstObjects", "lblLastObjects", "lblTotalLength" }.Select(banco.Testo));
             }
         }
 
@@ -104,15 +108,17 @@ namespace WindowsFormsApp2.Tests
             }
         }
 
-        [Fact]
-        public void MappaDiBitDaMasterColoraIPunti()
+        [Theory]
+        [InlineData(24, 32)]
+        [InlineData(8, 16)]     // meno di 16 raggi: una parola
+        public void MappaDiBitDaMasterColoraIPunti(int raggi, int punti)
         {
-            using (Banco banco = Banco.Collegato("--mode 485MB 5-9"))
+            using (Banco banco = Banco.Collegato("--mode 485MB --beams " + raggi + " 5-7"))
             {
                 Assert.True(Banco.Attendi(() => Raggio(banco, 4) == Color.Red));
-                Assert.Equal(new[] { Color.Green, Color.Red, Color.Red, Color.Green }, new[] { 3, 5, 8, 9 }.Select(x => Raggio(banco, x)));
-                Assert.True(banco.Form.Controls.Find("lblRaggio31", true).Single().Visible);
-                Assert.False(banco.Form.Controls.Find("lblRaggio32", true).Single().Visible);
+                Assert.Equal(new[] { Color.Green, Color.Red, Color.Red, Color.Green }, new[] { 3, 5, 6, 7 }.Select(x => Raggio(banco, x)));
+                Assert.True(banco.Form.Controls.Find("lblRaggio" + (punti - 1), true).Single().Visible);
+                Assert.False(banco.Form.Controls.Find("lblRaggio" + punti, true).Single().Visible);
             }
         }
 
