@@ -29,7 +29,7 @@ namespace WindowsFormsApp2
         private string version = "";
         private string date_compiled = "";
         private string time_compiled = "";
-        private byte[] array = new byte[2048];
+        private byte[] bufferRx = new byte[2048];
         private bool RispostaSlave;
         private bool cmd_autoreg;
         private bool cmd_reset_autoreg;
@@ -58,7 +58,7 @@ namespace WindowsFormsApp2
         private int nRetry;
         private bool ConfigurationIsChanged;
         private bool ConfigurationIsLoaded;
-        private Form2 m = new Form2();
+        private Form2 finestraVisuale = new Form2();
 
         private const string vidPattern = "VID_([0-9A-F]{4})";
         private const string pidPattern = "PID_([0-9A-F]{4})";
@@ -280,32 +280,32 @@ namespace WindowsFormsApp2
                       comPort.name = p.GetPropertyValue("DeviceID").ToString();
                       comPort.vid = p.GetPropertyValue("PNPDeviceID").ToString();
                       comPort.description = p.GetPropertyValue("Caption").ToString();
-                      Match match1 = Regex.Match(comPort.vid, "VID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
-                      Match match2 = Regex.Match(comPort.vid, "PID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
-                      if (match1.Success)
-                          comPort.vid = match1.Groups[1].Value;
-                      if (match2.Success)
-                          comPort.pid = match2.Groups[1].Value;
+                      Match matchVid = Regex.Match(comPort.vid, "VID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
+                      Match matchPid = Regex.Match(comPort.vid, "PID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
+                      if (matchVid.Success)
+                          comPort.vid = matchVid.Groups[1].Value;
+                      if (matchPid.Success)
+                          comPort.pid = matchPid.Groups[1].Value;
                       return comPort;
                   })).ToList<Barriera.ComPort>();
         }
 
         private int DropDownWidth(ComboBox myCombo)
         {
-            int val1_1 = 0;
+            int maxWidth = 0;
             Label label = new Label();
             foreach (object obj in myCombo.Items)
             {
                 label.Text = obj.ToString();
                 int preferredWidth = label.PreferredWidth;
-                if (preferredWidth > val1_1)
-                    val1_1 = Math.Max(val1_1, preferredWidth);
+                if (preferredWidth > maxWidth)
+                    maxWidth = Math.Max(maxWidth, preferredWidth);
             }
             label.Dispose();
-            return val1_1;
+            return maxWidth;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Barriera_Load(object sender, EventArgs e)
         {
             Rectangle workingArea = Screen.FromControl((Control)this).WorkingArea;
             // Tooltip per la finestra principale
@@ -343,14 +343,14 @@ namespace WindowsFormsApp2
                     object propertyValue = instance.GetPropertyValue("ClassGuid");
                     if (propertyValue != null && !(propertyValue.ToString().ToUpper() != "{4D36E978-E325-11CE-BFC1-08002BE10318}"))
                     {
-                        string str1 = instance.GetPropertyValue("Caption").ToString();
+                        string caption = instance.GetPropertyValue("Caption").ToString();
                         instance.GetPropertyValue("Manufacturer").ToString();
-                        string str2 = instance.GetPropertyValue("PnpDeviceID").ToString();
-                        string str3 = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + str2 + "\\Device Parameters", "PortName", (object)"").ToString();
-                        int length = str1.IndexOf(" (COM");
-                        if (length > 0)
-                            str1 = str1.Substring(0, length);
-                        this.comboBoxComPort.Items.Add((object)(str3 + " " + str1));
+                        string pnpDeviceId = instance.GetPropertyValue("PnpDeviceID").ToString();
+                        string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", (object)"").ToString();
+                        int comIndex = caption.IndexOf(" (COM");
+                        if (comIndex > 0)
+                            caption = caption.Substring(0, comIndex);
+                        this.comboBoxComPort.Items.Add((object)(portName + " " + caption));
                     }
                 }
             }
@@ -358,8 +358,8 @@ namespace WindowsFormsApp2
             if (this.comboBoxComPort.Items.Count != 0)
             {
                 this.comboBoxComPort.SelectedIndex = 0;
-                string[] strArray = this.comboBoxComPort.Text.Split(' ');
-                this.comboBoxComPort.Items[this.comboBoxComPort.SelectedIndex] = (object)strArray[0];
+                string[] parti = this.comboBoxComPort.Text.Split(' ');
+                this.comboBoxComPort.Items[this.comboBoxComPort.SelectedIndex] = (object)parti[0];
             }
             else
                 this.btnOpen.Enabled = false;
@@ -393,14 +393,14 @@ namespace WindowsFormsApp2
             }
             
             this.cmbVersion.SelectedIndex = 0; 
-            string ToParse1 = this.cmbVersion.Text;
-            if (ToParse1 == "FL1")
+            string testoVersione = this.cmbVersion.Text;
+            if (testoVersione == "FL1")
                 this.versione = versioni.FL1;
-            if (ToParse1 == "FL4")
+            if (testoVersione == "FL4")
                 this.versione = versioni.FL4;
-            if (ToParse1 == "FL10")
+            if (testoVersione == "FL10")
                 this.versione = versioni.FL10;
-            if (ToParse1 == "485 MB")
+            if (testoVersione == "485 MB")
                 this.versione = versioni.SL;
             this.timer1.Interval = (int)this.numericTimePolling.Value;
             this.cmbFunction.SelectedIndex = 0; // chiamata a Modbus Master (read registers)
@@ -480,11 +480,11 @@ namespace WindowsFormsApp2
             this.cmbVersion.SelectedIndex = this.comboBoxMode.SelectedIndex;
         }
 
-        private void refreshDotVisible(ushort numericWordsNumber)
+        private void refreshDotVisible(ushort wordsNumber)
         {
-            for (int x = 0; x < (int)numericWordsNumber * 16; ++x)
+            for (int x = 0; x < wordsNumber * 16; ++x)
                 this.myDotVisible(x, true);
-            for (int x = (int)numericWordsNumber * 16; x < 512; ++x)
+            for (int x = wordsNumber * 16; x < 512; ++x)
                 this.myDotVisible(x, false);
         }
     }

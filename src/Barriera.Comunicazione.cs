@@ -32,12 +32,12 @@ namespace WindowsFormsApp2
 
         private void clearComPortBuffer()
         {
-            lock (array)
+            lock (bufferRx)
             {
                 if (serialPort1.IsOpen)
                     serialPort1.DiscardInBuffer();
                 lenRx = 0;
-                Array.Clear(array, 0, array.Length);
+                Array.Clear(bufferRx, 0, bufferRx.Length);
                 // in modalità slave la prossima trama è quella che la barriera invia da sola
                 if (usrMod == modalita.SLAVE)
                     ReceivedBytesThreshold = 9 + 2 * (int)numericWordsNumber.Value;
@@ -88,20 +88,20 @@ namespace WindowsFormsApp2
 
         private void mySerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            lock (array)
+            lock (bufferRx)
             {
                 // un lettore alla volta: la trama precedente deve essere già consegnata
                 if (!serialPort1.IsOpen || (rst1 != null && !rst1.IsCompleted))
                     return;
-                int daLeggere = Math.Min(serialPort1.BytesToRead, array.Length - lenRx);
+                int daLeggere = Math.Min(serialPort1.BytesToRead, bufferRx.Length - lenRx);
                 if (daLeggere > 0)
-                    lenRx += serialPort1.Read(array, lenRx, daLeggere);
+                    lenRx += serialPort1.Read(bufferRx, lenRx, daLeggere);
                 if (lenRx == 0 || lenRx < ReceivedBytesThreshold)
                     return;
                 // CheckModBusFrame e showLogRx vogliono i byte di dati (trama - 5); l'ACK 'b' è un byte solo
                 byte length = (byte)(lenRx > 5 ? lenRx - 5 : lenRx);
                 lenRx = 0;
-                rst1 = BeginInvoke(myDelegate, length, array);
+                rst1 = BeginInvoke(myDelegate, length, bufferRx);
             }
         }
 
@@ -204,12 +204,12 @@ namespace WindowsFormsApp2
             avviaConnessione();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBaudRate_SelectedIndexChanged(object sender, EventArgs e)
         {
             serialPort1.BaudRate = int.Parse(comboBaudRate.Items[comboBaudRate.SelectedIndex].ToString());
         }
 
-        private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboModalitaBarriera_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (comboModalitaBarriera.SelectedIndex == 0)
             {
@@ -347,17 +347,17 @@ namespace WindowsFormsApp2
             cmd_reset_autoreg = true;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxVisualMode_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxVisualMode.Checked)
             {
-                m.FormClosing += Form2_FormClosing;
-                m.Show();
+                finestraVisuale.FormClosing += Form2_FormClosing;
+                finestraVisuale.Show();
             }
             else
             {
-                m.FormClosing -= Form2_FormClosing;
-                m.Hide();
+                finestraVisuale.FormClosing -= Form2_FormClosing;
+                finestraVisuale.Hide();
             }
         }
 

@@ -282,7 +282,7 @@ namespace WindowsFormsApp2
             this.comboBaudRate.Size = new System.Drawing.Size(64, 21);
             this.comboBaudRate.TabIndex = 11;
             this.comboBaudRate.Visible = false;
-            this.comboBaudRate.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBaudRate.SelectedIndexChanged += new System.EventHandler(this.comboBaudRate_SelectedIndexChanged);
             // 
             // label5
             // 
@@ -1113,7 +1113,7 @@ namespace WindowsFormsApp2
             this.comboModalitaBarriera.Size = new System.Drawing.Size(65, 21);
             this.comboModalitaBarriera.TabIndex = 19;
             this.comboModalitaBarriera.Visible = false;
-            this.comboModalitaBarriera.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.comboModalitaBarriera.SelectedIndexChanged += new System.EventHandler(this.comboModalitaBarriera_SelectedIndexChanged);
             // 
             // label12
             // 
@@ -2131,7 +2131,7 @@ namespace WindowsFormsApp2
             this.checkBoxVisualMode.TabIndex = 22;
             this.checkBoxVisualMode.Text = "Modalità visuale";
             this.checkBoxVisualMode.UseVisualStyleBackColor = true;
-            this.checkBoxVisualMode.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxVisualMode.CheckedChanged += new System.EventHandler(this.checkBoxVisualMode_CheckedChanged);
             // 
             // txtnRaggi
             // 
@@ -2329,7 +2329,7 @@ namespace WindowsFormsApp2
             this.Name = "Barriera";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Polaris Read & Config - RTU";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Barriera_Load);
             this.groupBoxprimo.ResumeLayout(false);
             this.groupBoxprimo.PerformLayout();
             this.groupBoxsecondo.ResumeLayout(false);

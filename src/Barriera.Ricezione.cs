@@ -35,11 +35,11 @@ namespace WindowsFormsApp2
                 // la variazione di registri standard ne include due di fl
                 if (fun == (byte)5) // risposta alla variazione di un registro standard
                 {
-                    ushort calculatedCalculatedCrc = CalculateCRC(arr, 6);
+                    ushort calculatedCrc = CalculateCRC(arr, 6);
                     ushort crcDallaBarriera = (ushort)((arr[7] * 256) + arr[6]);
                     ushort indirizzoRegistroRisposto = (ushort)((arr[2] * 256) + arr[3]);
                     ushort bitRisposto = (ushort)((arr[4] * 256) + arr[5]); // byte 4 e 5
-                    if (calculatedCalculatedCrc == crcDallaBarriera)
+                    if (calculatedCrc == crcDallaBarriera)
                     {
                         if (indirizzoRegistroRisposto == 1 && bitRisposto == 65280)
                         {
@@ -64,9 +64,9 @@ namespace WindowsFormsApp2
                 else if (fun == (byte)3 && req_conf == true) // risposta alla lettura di multipli registri
                 {         
                     byte len = arr[2];
-                    ushort calculatedCalculatedCrc = CalculateCRC(arr, 3 + len);
+                    ushort calculatedCrc = CalculateCRC(arr, 3 + len);
                     ushort crcDallaBarriera = (ushort)((arr[3 + len + 1] * 256) + arr[3 + len]);
-                    if (calculatedCalculatedCrc == crcDallaBarriera)
+                    if (calculatedCrc == crcDallaBarriera)
                     {
                         req_conf = false;
                         RefreshConfigurationInterface(arr);
@@ -89,10 +89,10 @@ namespace WindowsFormsApp2
                 else if (fun == (byte)16) // sono impostazioni di parametri di configurazione (per ora solo save config)
                 {                   
                     ushort indirizzoRichiesto = (ushort)((arr[2] * 256) + arr[3]);
-                    ushort calculatedCalculatedCrc = CalculateCRC(arr, 6);
+                    ushort calculatedCrc = CalculateCRC(arr, 6);
                     ushort crcDallaBarriera = (ushort)((arr[7] * 256) + arr[6]);
                     
-                    if (indirizzoRichiesto == 0 && calculatedCalculatedCrc == crcDallaBarriera)
+                    if (indirizzoRichiesto == 0 && calculatedCrc == crcDallaBarriera)
                     {
                         req_save_config = false;
                         return;
@@ -183,7 +183,7 @@ namespace WindowsFormsApp2
                             }
                             if (checkBoxVisualMode.Checked)
                             {
-                                m.showBarrier(FirstBeam, LastBeam, ushort.Parse(txtnRaggi.Text));
+                                finestraVisuale.showBarrier(FirstBeam, LastBeam, ushort.Parse(txtnRaggi.Text));
                             }
                             
                             showLogRx(arr, length);
@@ -390,7 +390,7 @@ namespace WindowsFormsApp2
                             }
                             if (checkBoxVisualMode.Checked)
                             {
-                                m.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
+                                finestraVisuale.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
                             }
                             showLogRx(arr, length);
                         }
@@ -444,8 +444,8 @@ namespace WindowsFormsApp2
                             lblFirstObjects.Text = "";
                             lblLastObjects.Text = "";
                             lblTotalLength.Text = "";
-                            byte buffer = arr[2];
-                            if (buffer >= 2)
+                            byte Num = arr[2];
+                            if (Num >= 2)
                             {
                                 FirstBeam = (ushort)(arr[3] * 256);
                                 FirstBeam += arr[4];
@@ -455,7 +455,7 @@ namespace WindowsFormsApp2
                                     lblFirst.Text = FirstBeam.ToString();
                                 }
                             }
-                            if (buffer >= 4)
+                            if (Num >= 4)
                             {
                                 LastBeam = (ushort)(arr[5] * 256);
                                 LastBeam += arr[6];
@@ -465,7 +465,7 @@ namespace WindowsFormsApp2
                                     lblLast.Text = LastBeam.ToString();
                                 }
                             }
-                            if (buffer >= 6)
+                            if (Num >= 6)
                             {
                                 FirstBeamSecond = (ushort)(arr[7] * 256);
                                 FirstBeamSecond += arr[8];
@@ -475,7 +475,7 @@ namespace WindowsFormsApp2
                                     lblFirstSecond.Text = FirstBeamSecond.ToString();
                                 }
                             }
-                            if (buffer >= 8)
+                            if (Num >= 8)
                             {
                                 LastBeamSecond = (ushort)(arr[9] * 256);
                                 LastBeamSecond += arr[10];
@@ -485,7 +485,7 @@ namespace WindowsFormsApp2
                                     lblLastSecond.Text = LastBeamSecond.ToString();
                                 }
                             }
-                            if (buffer >= 10)
+                            if (Num >= 10)
                             {
                                 FirstBeamThird = (ushort)(arr[11] * 256);
                                 FirstBeamThird += arr[12];
@@ -495,7 +495,7 @@ namespace WindowsFormsApp2
                                     lblFirstThird.Text = FirstBeamThird.ToString();
                                 }
                             }
-                            if (buffer >= 12)
+                            if (Num >= 12)
                             {
                                 LastBeamThird = (ushort)(arr[13] * 256);
                                 LastBeamThird += arr[14];
@@ -505,7 +505,7 @@ namespace WindowsFormsApp2
                                     lblLastThird.Text = LastBeamThird.ToString();
                                 }
                             }
-                            if (buffer >= 14)
+                            if (Num >= 14)
                             {
                                 FirstBeamFourth = (ushort)(arr[15] * 256);
                                 FirstBeamFourth += arr[16];
@@ -515,7 +515,7 @@ namespace WindowsFormsApp2
                                     lblFirstFourth.Text = FirstBeamFourth.ToString();
                                 }
                             }
-                            if (buffer >= 16)
+                            if (Num >= 16)
                             {
                                 LastBeamFourth = (ushort)(arr[17] * 256);
                                 LastBeamFourth += arr[18];
@@ -525,7 +525,7 @@ namespace WindowsFormsApp2
                                     lblLastFourth.Text = LastBeamFourth.ToString();
                                 }
                             }
-                            if (buffer >= 18)
+                            if (Num >= 18)
                             {
                                 FirstBeamFifth = (ushort)(arr[19] * 256);
                                 FirstBeamFifth += arr[20];
@@ -535,7 +535,7 @@ namespace WindowsFormsApp2
                                     lblQuintoInizio.Text = FirstBeamFifth.ToString();
                                 }
                             }
-                            if (buffer >= 20)
+                            if (Num >= 20)
                             {
                                 LastBeamFifth = (ushort)(arr[21] * 256);
                                 LastBeamFifth += arr[22];
@@ -545,7 +545,7 @@ namespace WindowsFormsApp2
                                     lblQuintoFine.Text = LastBeamFifth.ToString();
                                 }
                             }
-                            if (buffer >= 22)
+                            if (Num >= 22)
                             {
                                 FirstBeamSixth = (ushort)(arr[23] * 256);
                                 FirstBeamSixth += arr[24];
@@ -555,7 +555,7 @@ namespace WindowsFormsApp2
                                     lblSestoInizio.Text = FirstBeamSixth.ToString();
                                 }
                             }
-                            if (buffer >= 24)
+                            if (Num >= 24)
                             {
                                 LastBeamSixth = (ushort)(arr[25] * 256);
                                 LastBeamSixth += arr[26];
@@ -565,7 +565,7 @@ namespace WindowsFormsApp2
                                     lblSestoFine.Text = LastBeamSixth.ToString();
                                 }
                             }
-                            if (buffer >= 26)
+                            if (Num >= 26)
                             {
                                 FirstBeamSeventh = (ushort)(arr[27] * 256);
                                 FirstBeamSeventh += arr[28];
@@ -575,7 +575,7 @@ namespace WindowsFormsApp2
                                     lblSettimoInizio.Text = FirstBeamSeventh.ToString();
                                 }
                             }
-                            if (buffer >= 28)
+                            if (Num >= 28)
                             {
                                 LastBeamSeventh = (ushort)(arr[29] * 256);
                                 LastBeamSeventh += arr[30];
@@ -585,7 +585,7 @@ namespace WindowsFormsApp2
                                     lblSettimoFine.Text = LastBeamSeventh.ToString();
                                 }
                             }
-                            if (buffer >= 30)
+                            if (Num >= 30)
                             {
                                 FirstBeamEighth = (ushort)(arr[31] * 256);
                                 FirstBeamEighth += arr[32];
@@ -595,7 +595,7 @@ namespace WindowsFormsApp2
                                     lblOttavoInizio.Text = FirstBeamEighth.ToString();
                                 }
                             }
-                            if (buffer >= 32)
+                            if (Num >= 32)
                             {
                                 LastBeamEighth = (ushort)(arr[33] * 256);
                                 LastBeamEighth += arr[34];
@@ -605,7 +605,7 @@ namespace WindowsFormsApp2
                                     lblOttavoFine.Text = LastBeamEighth.ToString();
                                 }
                             }
-                            if (buffer >= 34)
+                            if (Num >= 34)
                             {
                                 FirstBeamNinth = (ushort)(arr[35] * 256);
                                 FirstBeamNinth += arr[36];
@@ -615,7 +615,7 @@ namespace WindowsFormsApp2
                                     lblNonoInizio.Text = FirstBeamNinth.ToString();
                                 }
                             }
-                            if (buffer >= 36)
+                            if (Num >= 36)
                             {
                                 LastBeamNinth = (ushort)(arr[37] * 256);
                                 LastBeamNinth += arr[38];
@@ -625,7 +625,7 @@ namespace WindowsFormsApp2
                                     lblNonoFine.Text = LastBeamNinth.ToString();
                                 }
                             }
-                            if (buffer >= 38)
+                            if (Num >= 38)
                             {
                                 FirstBeamTenth = (ushort)(arr[39] * 256);
                                 FirstBeamTenth += arr[40];
@@ -635,7 +635,7 @@ namespace WindowsFormsApp2
                                     lblDecimoInizio.Text = FirstBeamTenth.ToString();
                                 }
                             }
-                            if (buffer >= 40)
+                            if (Num >= 40)
                             {
                                 LastBeamTenth = (ushort)(arr[41] * 256);
                                 LastBeamTenth += arr[42];
@@ -645,7 +645,7 @@ namespace WindowsFormsApp2
                                     lblDecimoFine.Text = LastBeamTenth.ToString();
                                 }
                             }
-                            if (buffer >= 42)
+                            if (Num >= 42)
                             {
                                 FirstBeamTotal = (ushort)(arr[43] * 256);
                                 FirstBeamTotal += arr[44];
@@ -655,7 +655,7 @@ namespace WindowsFormsApp2
                                     lblFirstObjects.Text = FirstBeamTotal.ToString();
                                 }
                             }
-                            if (buffer >= 44)
+                            if (Num >= 44)
                             {
                                 LastBeamTotal = (ushort)(arr[45] * 256);
                                 LastBeamTotal += arr[46];
@@ -768,7 +768,7 @@ namespace WindowsFormsApp2
                             }
                             if (checkBoxVisualMode.Checked)
                             {
-                                m.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
+                                finestraVisuale.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
                             }
                             showLogRx(arr, length);
                         }
@@ -820,7 +820,7 @@ namespace WindowsFormsApp2
                             }
                             if (checkBoxVisualMode.Checked)
                             {
-                                m.showBarrier(raggi, val * 8);
+                                finestraVisuale.showBarrier(raggi, val * 8);
                             }
                             #endregion
                         }
@@ -875,9 +875,9 @@ namespace WindowsFormsApp2
                     {
 
                         byte len = arr[2];
-                        ushort calculatedCalculatedCrc = CalculateCRC(arr, 3 + len);
+                        ushort calculatedCrc = CalculateCRC(arr, 3 + len);
                         ushort crcDallaBarriera = (ushort)((arr[3 + len + 1] * 256) + arr[3 + len]);
-                        if (calculatedCalculatedCrc == crcDallaBarriera)
+                        if (calculatedCrc == crcDallaBarriera)
                         {
                             req_conf = false;
                             req_master_config = false;
@@ -966,7 +966,7 @@ namespace WindowsFormsApp2
                         lblCRC.Text = arr[val + 7].ToString("X2") + arr[val + 8].ToString("X2");
                         if (checkBoxVisualMode.Checked)
                         {
-                            m.showBarrier(Primo, Ultimo, ushort.Parse(txtnRaggi.Text));
+                            finestraVisuale.showBarrier(Primo, Ultimo, ushort.Parse(txtnRaggi.Text));
                         }
                         lblHEX.Text = arr[0].ToString("X2") + " " + arr[1].ToString("X2") + " " + arr[2].ToString("X2") + arr[3].ToString("X2") + " " + arr[4].ToString("X2") + arr[5].ToString("X2") + " " + arr[6].ToString("X2") + " " + arr[7].ToString("X2") + arr[8].ToString("X2") + " " + arr[9].ToString("X2") + arr[10].ToString("X2");
                     }
@@ -1101,7 +1101,7 @@ namespace WindowsFormsApp2
                         lblCRC.Text = arr[val + 7].ToString("X2") + arr[val + 8].ToString("X2");
                         if (checkBoxVisualMode.Checked)
                         {
-                            m.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
+                            finestraVisuale.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
                         }
                         lblHEX.Text = arr[0].ToString("X2") + " " + arr[1].ToString("X2") + " " + arr[2].ToString("X2") + arr[3].ToString("X2") + " " + arr[4].ToString("X2") + arr[5].ToString("X2") + " " + arr[6].ToString("X2") + " " + arr[7].ToString("X2") + arr[8].ToString("X2") + " " + arr[9].ToString("X2") + arr[10].ToString("X2") + " " + arr[11].ToString("X2") + arr[12].ToString("X2") + " " + arr[13].ToString("X2") + arr[14].ToString("X2") + " " + arr[15].ToString("X2") + arr[16].ToString("X2") + " " + arr[17].ToString("X2") + arr[18].ToString("X2") + " " + arr[19].ToString("X2") + arr[20].ToString("X2") + " " + arr[21].ToString("X2") + arr[22].ToString("X2") + " " + arr[23].ToString("X2") + arr[24].ToString("X2") + " " + arr[25].ToString("X2") + arr[26].ToString("X2");
                     }
@@ -1345,7 +1345,7 @@ namespace WindowsFormsApp2
                         lblCRC.Text = arr[val + 7].ToString("X2") + arr[val + 8].ToString("X2");
                         if (checkBoxVisualMode.Checked)
                         {
-                            m.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
+                            finestraVisuale.showBarrier(FirstBeam, LastBeam, FirstBeamSecond, LastBeamSecond, FirstBeamThird, LastBeamThird, FirstBeamFourth, LastBeamFourth, ushort.Parse(txtnRaggi.Text));
                         }
                         lblHEX.Text = arr[0].ToString("X2") + " " + arr[1].ToString("X2") + " " + arr[2].ToString("X2") + arr[3].ToString("X2") + " " + arr[4].ToString("X2") + arr[5].ToString("X2") + " " + arr[6].ToString("X2") + " " + arr[7].ToString("X2") + arr[8].ToString("X2") + " " + arr[9].ToString("X2") + arr[10].ToString("X2") + " " + arr[11].ToString("X2") + arr[12].ToString("X2") + " " + arr[13].ToString("X2") + arr[14].ToString("X2") + " " + arr[15].ToString("X2") + arr[16].ToString("X2") + " " + arr[17].ToString("X2") + arr[18].ToString("X2") + " " + arr[19].ToString("X2") + arr[20].ToString("X2") + " " + arr[21].ToString("X2") + arr[22].ToString("X2") + " " + arr[23].ToString("X2") + arr[24].ToString("X2") + " " + arr[25].ToString("X2") + arr[26].ToString("X2") + arr[27].ToString("X2") + " " + arr[28].ToString("X2");
                     }
@@ -1359,11 +1359,11 @@ namespace WindowsFormsApp2
                 // versione Nova
                 else if (versione == versioni.NOVA)
                 {
-                    ushort val = (ushort)arr[5];
-                    ushort val1 = (ushort)arr[6];
-                    ushort calculatedCrc = CalculateCRC(arr, val1 + 7);
-                    ushort crcReceived = (ushort)((arr[val1 + 8] * 256));
-                    crcReceived += arr[val1 + 7];
+                    ushort numeroParole = (ushort)arr[5];
+                    ushort numeroByte = (ushort)arr[6];
+                    ushort calculatedCrc = CalculateCRC(arr, numeroByte + 7);
+                    ushort crcReceived = (ushort)((arr[numeroByte + 8] * 256));
+                    crcReceived += arr[numeroByte + 7];
 
                     if (calculatedCrc == crcReceived)
                     {
@@ -1382,19 +1382,19 @@ namespace WindowsFormsApp2
                                 req_master_config = true;
                             }
                         }
-                        ReceivedBytesThreshold = (7 + val1 + 2);
-                        numericWordsNumber.Value = (decimal)val;
+                        ReceivedBytesThreshold = (7 + numeroByte + 2);
+                        numericWordsNumber.Value = (decimal)numeroParole;
 
                         //Inverso sequenza byte
                         byte temp;
-                        for (int k = 0; k < val1; k += 2)
+                        for (int k = 0; k < numeroByte; k += 2)
                         {
                             temp = arr[k + 7];
                             arr[k + 7] = arr[k + 8];
                             arr[k + 8] = temp;
                         }
                         #region ciclo immagine
-                        for (int k = 0; k < val1; k++)
+                        for (int k = 0; k < numeroByte; k++)
                         {
                             //ciclo byte
                             for (int i = 0; i < 8; i++)
@@ -1411,7 +1411,7 @@ namespace WindowsFormsApp2
                         }
                         if (checkBoxVisualMode.Checked)
                         {
-                            m.showBarrier(raggi, val1 * 8);
+                            finestraVisuale.showBarrier(raggi, numeroByte * 8);
                         }
                         showLogRx(arr, length);
                         #endregion
@@ -1419,7 +1419,7 @@ namespace WindowsFormsApp2
                     else
                     {
                         lenRx = 0;
-                        array.Initialize();
+                        bufferRx.Initialize();
                         clearComPortBuffer();
                         if (WordsNumber < 32)
                         {

@@ -262,8 +262,8 @@ namespace WindowsFormsApp2
 		{
 			if (comboBoxComPort.Items.Count != 0)
 			{
-				string[] array = comboBoxComPort.Text.Split(' ');
-				comboBoxComPort.Items[comboBoxComPort.SelectedIndex] = array[0];
+				string[] parti = comboBoxComPort.Text.Split(' ');
+				comboBoxComPort.Items[comboBoxComPort.SelectedIndex] = parti[0];
 			}
 		}
 
@@ -277,15 +277,15 @@ namespace WindowsFormsApp2
 					object propertyValue = instance.GetPropertyValue("ClassGuid");
 					if (propertyValue != null && !(propertyValue.ToString().ToUpper() != "{4D36E978-E325-11CE-BFC1-08002BE10318}"))
 					{
-						string text = instance.GetPropertyValue("Caption").ToString();
-						string text2 = instance.GetPropertyValue("PnpDeviceID").ToString();
-						string text3 = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + text2 + "\\Device Parameters", "PortName", "").ToString();
-						int num = text.IndexOf(" (COM");
-						if (num > 0)
+						string caption = instance.GetPropertyValue("Caption").ToString();
+						string pnpDeviceId = instance.GetPropertyValue("PnpDeviceID").ToString();
+						string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", "").ToString();
+						int comIndex = caption.IndexOf(" (COM");
+						if (comIndex > 0)
 						{
-							text = text.Substring(0, num);
+							caption = caption.Substring(0, comIndex);
 						}
-						comboBoxComPort.Items.Add(text3 + " " + text);
+						comboBoxComPort.Items.Add(portName + " " + caption);
 					}
 				}
 			}

@@ -27,7 +27,7 @@ namespace WindowsFormsApp2.Tests
             using (Banco banco = Banco.Collegato("--mode FL4 --beams 10 3-4,9"))
             {
                 banco.Campo<CheckBox>("checkBoxVisualMode").Checked = true;
-                Form2 m = banco.Campo<Form2>("m");
+                Form2 m = banco.Campo<Form2>("finestraVisuale");
                 Assert.True(m.Visible);
                 int verde = Color.Green.ToArgb(), rosso = Color.Red.ToArgb();
                 Assert.True(Banco.Attendi(() => Dipinto(m, 10)[2].ToArgb() == rosso));
