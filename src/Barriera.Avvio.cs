@@ -14,7 +14,7 @@ namespace WindowsFormsApp2
     public partial class Barriera : Form
     {
         public versioni versione = versioni.FL1;
-        public Barriera.AddDataDelegate myDelegate;
+        public AddDataDelegate myDelegate;
 
         public modalita usrMod;
 
@@ -25,7 +25,7 @@ namespace WindowsFormsApp2
 
         private Label label51;
         private ListBox listBox1;
-        private ushort NumRaggi = (ushort)16;
+        private ushort NumRaggi = 16;
         private string version = "";
         private string date_compiled = "";
         private string time_compiled = "";
@@ -51,7 +51,7 @@ namespace WindowsFormsApp2
         private int ReceivedBytesThreshold;
         private IAsyncResult rst1;
         private ushort counter;
-        private ushort WordsNumber = (ushort)1;
+        private ushort WordsNumber = 1;
         private Point PointParameters;
         private bool BaudRateOK;
         private bool AutoBaudRate = true;
@@ -63,7 +63,7 @@ namespace WindowsFormsApp2
         private const string vidPattern = "VID_([0-9A-F]{4})";
         private const string pidPattern = "PID_([0-9A-F]{4})";
         private const byte FC_ReadHoldingRegisters = 3;
-        private const byte FC_ReadMultipleRegisters = 4;
+        private const byte FC_ReadInputRegisters = 4;
         private const byte FC_WriteMultipleRegisters = 16;
         private const byte FC_WriteSingleCoil = 5;
 
@@ -272,22 +272,21 @@ namespace WindowsFormsApp2
         {
             using (ManagementObjectSearcher managementObjectSearcher =
               new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort"))
-                return managementObjectSearcher.Get().Cast<ManagementBaseObject>().ToList<ManagementBaseObject>()
-                  .Select<ManagementBaseObject, Barriera.ComPort>((Func<ManagementBaseObject, Barriera.ComPort>)(p =>
+                return managementObjectSearcher.Get().Cast<ManagementBaseObject>().ToList()
+                  .Select(p =>
                   {
-                      Barriera.ComPort comPort;
-                      comPort = new Barriera.ComPort();
+                      ComPort comPort = new ComPort();
                       comPort.name = p.GetPropertyValue("DeviceID").ToString();
                       comPort.vid = p.GetPropertyValue("PNPDeviceID").ToString();
                       comPort.description = p.GetPropertyValue("Caption").ToString();
-                      Match matchVid = Regex.Match(comPort.vid, "VID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
-                      Match matchPid = Regex.Match(comPort.vid, "PID_([0-9A-F]{4})", RegexOptions.IgnoreCase);
+                      Match matchVid = Regex.Match(comPort.vid, vidPattern, RegexOptions.IgnoreCase);
+                      Match matchPid = Regex.Match(comPort.vid, pidPattern, RegexOptions.IgnoreCase);
                       if (matchVid.Success)
                           comPort.vid = matchVid.Groups[1].Value;
                       if (matchPid.Success)
                           comPort.pid = matchPid.Groups[1].Value;
                       return comPort;
-                  })).ToList<Barriera.ComPort>();
+                  }).ToList();
         }
 
         private int DropDownWidth(ComboBox myCombo)
@@ -307,20 +306,20 @@ namespace WindowsFormsApp2
 
         private void Barriera_Load(object sender, EventArgs e)
         {
-            Rectangle workingArea = Screen.FromControl((Control)this).WorkingArea;
+            Rectangle workingArea = Screen.FromControl(this).WorkingArea;
             // Tooltip per la finestra principale
             ToolTip toolTipMain = new ToolTip();
-            toolTipMain.SetToolTip((Control)this.btnImpostazioni, "Modifica le impostazioni della barriera");
-            toolTipMain.SetToolTip((Control)this.comboMasterSlave, "Imposta la modalità della barriera Master o Slave");
-            toolTipMain.SetToolTip((Control)this.comboBoxBaudrate, "Imposta la velocità di comunicazione");
-            toolTipMain.SetToolTip((Control)this.numericMBAddress, "Imposta l'indirizzo Modbus della barriera");
-            toolTipMain.SetToolTip((Control)this.comboBoxMode, "Imposta la modalità di elaborazione e comunicazione dei raggi interrotti");
-            toolTipMain.SetToolTip((Control)this.comboBoxRetention, "Memorizza la posizione di un oggetto o un buco\rche si presenta anche solo per un istante\rtra due interrogazioni da parte del master");
-            toolTipMain.SetToolTip((Control)this.comboBoxTipoMemorizzazione, "Temporanea, memorizza il passaggio di oggetti o buchi fino alla richiesta del master\rPermanente, memorizza l'ultimo raggio interrotto");
-            toolTipMain.SetToolTip((Control)this.comboBoxDirection, "Imposta la direzione della scansione");
-            toolTipMain.SetToolTip((Control)this.numericStartAddress, "Imposta l'indirizzo di partenza Modbus dei registri contenenti le informazioni della scansione\rvalori ammessi da 500 a 12287");
-            toolTipMain.SetToolTip((Control)this.btnSave, "Salva i parametri sulla barriera");
-            toolTipMain.SetToolTip((Control)this.numericUpDownDebBuco, "l'uscita PNP per il rilevamento fori si attiva dopo il numero di scansioni impostato");
+            toolTipMain.SetToolTip(this.btnImpostazioni, "Modifica le impostazioni della barriera");
+            toolTipMain.SetToolTip(this.comboMasterSlave, "Imposta la modalità della barriera Master o Slave");
+            toolTipMain.SetToolTip(this.comboBoxBaudrate, "Imposta la velocità di comunicazione");
+            toolTipMain.SetToolTip(this.numericMBAddress, "Imposta l'indirizzo Modbus della barriera");
+            toolTipMain.SetToolTip(this.comboBoxMode, "Imposta la modalità di elaborazione e comunicazione dei raggi interrotti");
+            toolTipMain.SetToolTip(this.comboBoxRetention, "Memorizza la posizione di un oggetto o un buco\rche si presenta anche solo per un istante\rtra due interrogazioni da parte del master");
+            toolTipMain.SetToolTip(this.comboBoxTipoMemorizzazione, "Temporanea, memorizza il passaggio di oggetti o buchi fino alla richiesta del master\rPermanente, memorizza l'ultimo raggio interrotto");
+            toolTipMain.SetToolTip(this.comboBoxDirection, "Imposta la direzione della scansione");
+            toolTipMain.SetToolTip(this.numericStartAddress, "Imposta l'indirizzo di partenza Modbus dei registri contenenti le informazioni della scansione\rvalori ammessi da 500 a 12287");
+            toolTipMain.SetToolTip(this.btnSave, "Salva i parametri sulla barriera");
+            toolTipMain.SetToolTip(this.numericUpDownDebBuco, "l'uscita PNP per il rilevamento fori si attiva dopo il numero di scansioni impostato");
             
             // Centra la finestra sullo schermo
             this.Location = new Point()
@@ -330,8 +329,8 @@ namespace WindowsFormsApp2
             };
 
             // Tooltip per il pictureBox1 (dip switch)
-            toolTipMain.SetToolTip((Control)this.pictureBox1, "Impostazione dei dip-sw");
-            toolTipMain.SetToolTip((Control)this.btnAutoReg, "Funzione disponibile solo nelle barriere con opzione RA");
+            toolTipMain.SetToolTip(this.pictureBox1, "Impostazione dei dip-sw");
+            toolTipMain.SetToolTip(this.btnAutoReg, "Funzione disponibile solo nelle barriere con opzione RA");
             this.creaRaggi(24);
             this.numericTimePollingColor = this.numericTimePolling.BackColor;
             this.listBox1 = new ListBox();
@@ -341,16 +340,16 @@ namespace WindowsFormsApp2
                 foreach (ManagementObject instance in managementClass.GetInstances())
                 {
                     object propertyValue = instance.GetPropertyValue("ClassGuid");
-                    if (propertyValue != null && !(propertyValue.ToString().ToUpper() != "{4D36E978-E325-11CE-BFC1-08002BE10318}"))
+                    if (propertyValue != null && propertyValue.ToString().ToUpper() == "{4D36E978-E325-11CE-BFC1-08002BE10318}")
                     {
                         string caption = instance.GetPropertyValue("Caption").ToString();
                         instance.GetPropertyValue("Manufacturer").ToString();
                         string pnpDeviceId = instance.GetPropertyValue("PnpDeviceID").ToString();
-                        string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", (object)"").ToString();
+                        string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", "").ToString();
                         int comIndex = caption.IndexOf(" (COM");
                         if (comIndex > 0)
                             caption = caption.Substring(0, comIndex);
-                        this.comboBoxComPort.Items.Add((object)(portName + " " + caption));
+                        this.comboBoxComPort.Items.Add(portName + " " + caption);
                     }
                 }
             }
@@ -359,7 +358,7 @@ namespace WindowsFormsApp2
             {
                 this.comboBoxComPort.SelectedIndex = 0;
                 string[] parti = this.comboBoxComPort.Text.Split(' ');
-                this.comboBoxComPort.Items[this.comboBoxComPort.SelectedIndex] = (object)parti[0];
+                this.comboBoxComPort.Items[this.comboBoxComPort.SelectedIndex] = parti[0];
             }
             else
                 this.btnOpen.Enabled = false;
@@ -369,8 +368,7 @@ namespace WindowsFormsApp2
             this.lblTotalLength.Text = "";
             this.lblFirst.Text = "";
             this.lblLast.Text = "";
-            this.myDelegate = new Barriera.AddDataDelegate(this.AddDataMethod);
-            string str = this.comboBaudRate.Text;
+            this.myDelegate = new AddDataDelegate(this.AddDataMethod);
             this.cmbRisoluzione.SelectedIndex = 0;
             this.comboModalitaBarriera.SelectedIndex = 0;  // seleziona master slave
             if (this.comboModalitaBarriera.SelectedIndex == 0)
@@ -378,8 +376,8 @@ namespace WindowsFormsApp2
                 this.usrMod = modalita.MASTER;
                 this.numericTimePolling.Enabled = true;
                 this.cmbFunction.Items.Clear();
-                this.cmbFunction.Items.Add((object)"3");
-                this.cmbFunction.Items.Add((object)"4");
+                this.cmbFunction.Items.Add("3");
+                this.cmbFunction.Items.Add("4");
                 this.cmbFunction.SelectedIndex = 0;
             }
             else if (this.comboModalitaBarriera.SelectedIndex == 1)
@@ -387,7 +385,7 @@ namespace WindowsFormsApp2
                 this.usrMod = modalita.SLAVE;
                 this.numericTimePolling.Enabled = false;
                 this.cmbFunction.Items.Clear();
-                this.cmbFunction.Items.Add((object)"16");
+                this.cmbFunction.Items.Add("16");
                 this.cmbFunction.SelectedIndex = 0;
                 this.numericWordsNumber.Enabled = false;
             }
@@ -405,7 +403,7 @@ namespace WindowsFormsApp2
             this.timer1.Interval = (int)this.numericTimePolling.Value;
             this.cmbFunction.SelectedIndex = 0; // chiamata a Modbus Master (read registers)
             this.refreshDipSw();
-            this.address = (byte)0;
+            this.address = 0;
             this.Visible = false;
             this.refreshDotVisible((ushort)this.numericWordsNumber.Value);
             StatusBar statusBar1 = new StatusBar();
@@ -453,22 +451,22 @@ namespace WindowsFormsApp2
         {
             string text = "lblRaggio" + x.ToString();
             Label label = new Label();
-            if (x < 32) label = this.groupBox1.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 64) label = this.groupBox2.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 96) label = this.groupBox3.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 128) label = this.groupBox4.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 160) label = this.groupBox5.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 192) label = this.groupBox6.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 224) label = this.groupBox7.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 256) label = this.groupBox8.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 288) label = this.groupBox9.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 320) label = this.groupBox10.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 352) label = this.groupBox11.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 384) label = this.groupBox12.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 416) label = this.groupBox13.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 448) label = this.groupBox14.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 480) label = this.groupBox15.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
-            else if (x < 512) label = this.groupBox16.Controls.Find(text, true).FirstOrDefault<Control>() as Label;
+            if (x < 32) label = this.groupBox1.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 64) label = this.groupBox2.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 96) label = this.groupBox3.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 128) label = this.groupBox4.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 160) label = this.groupBox5.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 192) label = this.groupBox6.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 224) label = this.groupBox7.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 256) label = this.groupBox8.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 288) label = this.groupBox9.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 320) label = this.groupBox10.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 352) label = this.groupBox11.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 384) label = this.groupBox12.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 416) label = this.groupBox13.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 448) label = this.groupBox14.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 480) label = this.groupBox15.Controls.Find(text, true).FirstOrDefault() as Label;
+            else if (x < 512) label = this.groupBox16.Controls.Find(text, true).FirstOrDefault() as Label;
             if (state) label.BackColor = Color.Green;
             if (!state) label.BackColor = Color.Red;
         }

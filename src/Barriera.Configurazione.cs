@@ -73,16 +73,12 @@ namespace WindowsFormsApp2
         {
 
             UInt16 correctCRC;
-            byte frameLeng;
+
+            correctCRC = CalculateCRC(b, 3 + length);
 
 
-            frameLeng = length;
-           
-            correctCRC = CalculateCRC(b, (UInt16)(3 + frameLeng));
-
-
-            byte CRC_HB = b[3 + frameLeng+1];
-            byte CRC_LB = b[3 + frameLeng];
+            byte CRC_HB = b[3 + length+1];
+            byte CRC_LB = b[3 + length];
 
             UInt16 CRC = (UInt16)(CRC_HB * 256 + CRC_LB);
 
@@ -119,19 +115,19 @@ namespace WindowsFormsApp2
                 DebounceBuco = 1;
 
             UInt16 StartAddress = (UInt16)(b[11] * 256);
-            StartAddress += (UInt16)b[12];
+            StartAddress += b[12];
 
             NumRaggi = (UInt16)(b[13] * 256 + b[14]);
             #endregion
 
             #region aggiornamento UI
             numericMBAddress.Value = MBaddress;
-            comboBoxBaudrate.SelectedIndex = (int)Baudrate;
-            comboBoxDirection.SelectedIndex = (int)direction;
-            comboMasterSlave.SelectedIndex = (int)masterslave;
-            comboBoxMode.SelectedIndex = (int)mode;
-            comboBoxRetention.SelectedIndex = (int)retention;
-            comboBoxTipoMemorizzazione.SelectedIndex = (int)TipoMemorizzazione;
+            comboBoxBaudrate.SelectedIndex = Baudrate;
+            comboBoxDirection.SelectedIndex = direction;
+            comboMasterSlave.SelectedIndex = masterslave;
+            comboBoxMode.SelectedIndex = mode;
+            comboBoxRetention.SelectedIndex = retention;
+            comboBoxTipoMemorizzazione.SelectedIndex = TipoMemorizzazione;
             numericUpDownDebBuco.Value = DebounceBuco;
 
             numericStartAddress.Value = StartAddress;
@@ -151,17 +147,17 @@ namespace WindowsFormsApp2
             else if (mode == 1)
             {
                 versione = versioni.FL1;
-                cmbVersion.SelectedIndex = (int)mode;
+                cmbVersion.SelectedIndex = mode;
             }
             else if (mode == 2)
             {
                 versione = versioni.FL4;
-                cmbVersion.SelectedIndex = (int)mode;
+                cmbVersion.SelectedIndex = mode;
             }
             else if (mode == 3)
             {
                 versione = versioni.FL10;
-                cmbVersion.SelectedIndex = (int)mode;
+                cmbVersion.SelectedIndex = mode;
             }
 
 

@@ -33,7 +33,7 @@ namespace WindowsFormsApp2
             {
                 // la risposta è di modifica di registri (funzioni 5 e 16)
                 // la variazione di registri standard ne include due di fl
-                if (fun == (byte)5) // risposta alla variazione di un registro standard
+                if (fun == FC_WriteSingleCoil) // risposta alla variazione di un registro standard
                 {
                     ushort calculatedCrc = CalculateCRC(arr, 6);
                     ushort crcDallaBarriera = (ushort)((arr[7] * 256) + arr[6]);
@@ -61,7 +61,7 @@ namespace WindowsFormsApp2
                         return;
                     }
                 }
-                else if (fun == (byte)3 && req_conf == true) // risposta alla lettura di multipli registri
+                else if (fun == FC_ReadHoldingRegisters && req_conf == true) // risposta alla lettura di multipli registri
                 {         
                     byte len = arr[2];
                     ushort calculatedCrc = CalculateCRC(arr, 3 + len);
@@ -86,7 +86,7 @@ namespace WindowsFormsApp2
                 }
                 // risposta alla scrittura di multipli registri (dovrebbe anche essere qui, ma l'interrupt all'arrivo di tutti
                 // i bytes è attivo solo sulla lettura)
-                else if (fun == (byte)16) // sono impostazioni di parametri di configurazione (per ora solo save config)
+                else if (fun == FC_WriteMultipleRegisters) // sono impostazioni di parametri di configurazione (per ora solo save config)
                 {                   
                     ushort indirizzoRichiesto = (ushort)((arr[2] * 256) + arr[3]);
                     ushort calculatedCrc = CalculateCRC(arr, 6);
@@ -103,7 +103,7 @@ namespace WindowsFormsApp2
                 {
                     if (versione == versioni.FL1)
                     {
-                        ushort val = (ushort)arr[2];
+                        ushort val = arr[2];
                         ushort calculatedCrc = CalculateCRC(arr, val + 3);
                         ushort crcReceived = (ushort)((arr[val + 4] * 256) + arr[val + 3]);
 
@@ -197,7 +197,7 @@ namespace WindowsFormsApp2
                     }
                     else if (versione == versioni.FL4)
                     {
-                        ushort val = (ushort)arr[2];
+                        ushort val = arr[2];
                         ushort calculatedCrc = CalculateCRC(arr, val + 3);
                         ushort crcReceived = (ushort)((arr[val + 4] * 256) + arr[val + 3]);
 
@@ -341,7 +341,7 @@ namespace WindowsFormsApp2
                                     lblLastObjects.Text = LastBeamTotal.ToString();
                                 }
                             }
-                            float Length = (float)0.0;
+                            float Length = 0.0f;
                             float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                             if ((FirstBeam != 0) && (LastBeam != 0))
                             {
@@ -403,7 +403,7 @@ namespace WindowsFormsApp2
                     }
                     else if (versione == versioni.FL10)
                     {
-                        ushort val = (ushort)arr[2];
+                        ushort val = arr[2];
                         ushort calculatedCrc = CalculateCRC(arr, val + 3);
                         ushort crcReceived = (ushort)((arr[val + 4] * 256) + arr[val + 3]);
 
@@ -665,7 +665,7 @@ namespace WindowsFormsApp2
                                     lblLastObjects.Text = LastBeamTotal.ToString();
                                 }
                             }
-                            float Length = (float)0.0;
+                            float Length = 0.0f;
                             float RisSelected = float.Parse(cmbRisoluzione.Text, new System.Globalization.CultureInfo("en-US"));
                             if ((FirstBeam != 0) && (LastBeam != 0))
                             {
@@ -781,7 +781,7 @@ namespace WindowsFormsApp2
                     }
                     else if (versione == versioni.NOVA)
                     {
-                        ushort val = (ushort)arr[2];
+                        ushort val = arr[2];
                         ushort calculatedCrc = CalculateCRC(arr, val + 3);
                         ushort crcReceived = (ushort)((arr[val + 4] * 256) + arr[val + 3]);
                         if (calculatedCrc == crcReceived)
@@ -871,7 +871,7 @@ namespace WindowsFormsApp2
                 }
                 if (req_master_config == true)
                 {
-                    if (arr[1] == 3 && (req_conf == true))
+                    if (arr[1] == FC_ReadHoldingRegisters && (req_conf == true))
                     {
 
                         byte len = arr[2];
@@ -921,7 +921,7 @@ namespace WindowsFormsApp2
                 // VERSIONE 1                            
                 if (versione == versioni.FL1)  
                 {                    
-                    ushort val = (ushort)arr[6];
+                    ushort val = arr[6];
                     ushort calculatedCrc = CalculateCRC(arr, val + 7);
                     ushort crcReceived = (ushort)((arr[val + 8] * 256));
                     crcReceived += arr[val + 7];
@@ -980,7 +980,7 @@ namespace WindowsFormsApp2
                 // ----------------------------------------------------------------------                
                 else if (versione == versioni.FL4)
                 {
-                    ushort val = (ushort)arr[6];
+                    ushort val = arr[6];
                     ushort calculatedCrc = CalculateCRC(arr, val + 7);
                     ushort crcReceived = (ushort)((arr[val + 8] * 256));
                     crcReceived += arr[val + 7];
@@ -1115,7 +1115,7 @@ namespace WindowsFormsApp2
                 // versione 10
                 else if (versione == versioni.FL10)
                 {
-                    ushort val = (ushort)arr[6];
+                    ushort val = arr[6];
                     ushort calculatedCrc = CalculateCRC(arr, val + 7);
                     ushort crcReceived = (ushort)((arr[val + 8] * 256));
                     crcReceived += arr[val + 7];
@@ -1359,8 +1359,8 @@ namespace WindowsFormsApp2
                 // versione Nova
                 else if (versione == versioni.NOVA)
                 {
-                    ushort numeroParole = (ushort)arr[5];
-                    ushort numeroByte = (ushort)arr[6];
+                    ushort numeroParole = arr[5];
+                    ushort numeroByte = arr[6];
                     ushort calculatedCrc = CalculateCRC(arr, numeroByte + 7);
                     ushort crcReceived = (ushort)((arr[numeroByte + 8] * 256));
                     crcReceived += arr[numeroByte + 7];
@@ -1383,7 +1383,7 @@ namespace WindowsFormsApp2
                             }
                         }
                         ReceivedBytesThreshold = (7 + numeroByte + 2);
-                        numericWordsNumber.Value = (decimal)numeroParole;
+                        numericWordsNumber.Value = numeroParole;
 
                         //Inverso sequenza byte
                         byte temp;

@@ -236,9 +236,9 @@ namespace WindowsFormsApp2
 				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					IniFile iniFile = new IniFile(saveFileDialog.FileName);
-					iniFile.Write("FirmwareVersion", version.ToString());
+					iniFile.Write("FirmwareVersion", version);
 					iniFile.Write("DateCompiled", date_compiled);
-					iniFile.Write("TimeCompiled", time_compiled.ToString());
+					iniFile.Write("TimeCompiled", time_compiled);
 					iniFile.Write("BaudRate", comboBoxBaudrate.Text);
 					iniFile.Write("ModBus Address", numericMBAddress.Value.ToString());
 					iniFile.Write("ScanDirection", comboBoxDirection.SelectedIndex.ToString());
@@ -275,7 +275,7 @@ namespace WindowsFormsApp2
 				foreach (ManagementObject instance in managementClass.GetInstances())
 				{
 					object propertyValue = instance.GetPropertyValue("ClassGuid");
-					if (propertyValue != null && !(propertyValue.ToString().ToUpper() != "{4D36E978-E325-11CE-BFC1-08002BE10318}"))
+					if (propertyValue != null && propertyValue.ToString().ToUpper() == "{4D36E978-E325-11CE-BFC1-08002BE10318}")
 					{
 						string caption = instance.GetPropertyValue("Caption").ToString();
 						string pnpDeviceId = instance.GetPropertyValue("PnpDeviceID").ToString();
