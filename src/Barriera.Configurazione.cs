@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;

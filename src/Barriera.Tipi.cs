@@ -1,6 +1,3 @@
-using System.Drawing.Drawing2D;
-using System.IO.Ports;
-using System.Management;
 using System.Windows.Forms;
 
 namespace WindowsFormsApp2

@@ -2,10 +2,8 @@ using Microsoft.Win32;
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO.Ports;
 using System.Management;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace WindowsFormsApp2
