@@ -345,7 +345,7 @@ namespace WindowsFormsApp2
                         string caption = instance.GetPropertyValue("Caption").ToString();
                         instance.GetPropertyValue("Manufacturer").ToString();
                         string pnpDeviceId = instance.GetPropertyValue("PnpDeviceID").ToString();
-                        string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", "").ToString();
+                        string portName = Registry.GetValue("HKEY_LOCAL_MACHINE\\System\\CurrentControlSet\\Enum\\" + pnpDeviceId + "\\Device Parameters", "PortName", "")?.ToString();
                         int comIndex = caption.IndexOf(" (COM");
                         if (comIndex > 0)
                             caption = caption.Substring(0, comIndex);
